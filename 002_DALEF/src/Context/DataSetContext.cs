@@ -56,8 +56,10 @@ namespace DAL_EF.Context
 
         public virtual void Dispose()
         {
-            // Reading Context here creates a context if none exists yet, only to dispose it.
+            // Reading Context here creates a context if none exists yet, only to dispose it. The
+            // disposed context is dropped, so the next call on this instance gets a fresh one.
             Context.Dispose();
+            Context = null;
         }
     }
 }

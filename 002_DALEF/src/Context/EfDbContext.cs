@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Data.Entity;
 using System.Data.Entity.Infrastructure;
 using DAL_EF.Entity;
@@ -54,9 +55,11 @@ namespace DAL_EF.Context
                 modelBuilder.Conventions.Remove<System.Data.Entity.ModelConfiguration.Conventions.OneToManyCascadeDeleteConvention>();
                 modelBuilder.Conventions.Remove<System.Data.Entity.ModelConfiguration.Conventions.ManyToManyCascadeDeleteConvention>();
                 RegisterModel(t, modelBuilder);
-                // The model is built for the SqlClient provider with manifest token 2008 rather
-                // than from a live connection, so building needs no database round trip.
-                model = modelBuilder.Build(new DbProviderInfo("System.Data.SqlClient", "2008")).Compile();
+                // The model is built for the provider that the named connection string gives, with
+                // manifest token 2008 rather than from a live connection, so building needs no
+                // database round trip.
+                string providerName = ConfigurationManager.ConnectionStrings[cnnStringName].ProviderName;
+                model = modelBuilder.Build(new DbProviderInfo(providerName, "2008")).Compile();
                 model = _dbCompiledModels.GetOrAdd(key, model);
             }
 

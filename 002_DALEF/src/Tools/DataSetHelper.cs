@@ -12,11 +12,10 @@ namespace DAL_EF.Tools
 {
     public static class DataSetHelper
     {
-        public static PageResult<T> SearchItem<T>(DataSetContext context, SearchOption<T> option, bool IsInclude = true) where T : EntityBase
+        public static PageResult<T> SearchItem<T>(this DataSetContext context, SearchOption<T> option, bool IsInclude = true) where T : EntityBase
         {
             PageResult<T> result = new PageResult<T>();
-            // The using block disposes the caller's context, so each context instance serves only
-            // one call to this helper.
+            // The using block disposes the caller's context; its next call gets a fresh EF context.
             using (context)
             {
                 int count = 0;
@@ -115,7 +114,7 @@ namespace DAL_EF.Tools
             }
             return result;
         }
-        public static T GetItemBySearchOption<T>(DataSetContext context, SearchOption<T> option) where T : EntityBase
+        public static T GetItemBySearchOption<T>(this DataSetContext context, SearchOption<T> option) where T : EntityBase
         {
             using (context)
             {
@@ -155,7 +154,7 @@ namespace DAL_EF.Tools
                 return query.FirstOrDefault(option.SearchExpression);
             }
         }
-        public static T GetItemById<T>(DataSetContext context, int id, bool includeRemovedItem = false, bool IsInclude = false) where T : EntityBase
+        public static T GetItemById<T>(this DataSetContext context, int id, bool includeRemovedItem = false, bool IsInclude = false) where T : EntityBase
         {
             using (context)
             {
@@ -183,7 +182,7 @@ namespace DAL_EF.Tools
                 return query.FirstOrDefault(expression);
             }
         }
-        public static List<T> GetItemList<T>(DataSetContext context, Expression<Func<T, bool>> expression = null, bool IsInclude = false) where T : EntityBase
+        public static List<T> GetItemList<T>(this DataSetContext context, Expression<Func<T, bool>> expression = null, bool IsInclude = false) where T : EntityBase
         {
             SearchOption<T> option = new SearchOption<T>();
             // Without an expression, the list excludes soft-deleted rows. A caller-supplied
@@ -197,12 +196,11 @@ namespace DAL_EF.Tools
             {
                 option.SearchExpression = expression;
             }
-            // SearchItem disposes the context, so the context passed to GetItemList cannot be
-            // reused afterwards.
+            // SearchItem disposes the EF context; the next call on the same instance creates a new one.
             var result = SearchItem(context, option, IsInclude);
             return result.Lt;
         }
-        public static T GetItem<T>(DataSetContext context, Expression<Func<T, bool>> expression = null, bool IsInclude = false) where T : EntityBase
+        public static T GetItem<T>(this DataSetContext context, Expression<Func<T, bool>> expression = null, bool IsInclude = false) where T : EntityBase
         {
             using (context)
             {
@@ -227,7 +225,7 @@ namespace DAL_EF.Tools
                 return query.FirstOrDefault(expression);
             }
         }
-        public static bool ExistData<T>(DataSetContext context, Expression<Func<T, bool>> expression) where T : EntityBase
+        public static bool ExistData<T>(this DataSetContext context, Expression<Func<T, bool>> expression) where T : EntityBase
         {
             bool isOk = false;
             using (context)
@@ -238,7 +236,7 @@ namespace DAL_EF.Tools
             }
             return isOk;
         }
-        public static int Add<T>(DataSetContext context, ref T item) where T : EntityBase, new()
+        public static int Add<T>(this DataSetContext context, ref T item) where T : EntityBase, new()
         {
             using (context)
             {
@@ -251,7 +249,7 @@ namespace DAL_EF.Tools
                 return rtv;
             }
         }
-        public static int Add<T>(DataSetContext context, List<T> items) where T : EntityBase, new()
+        public static int Add<T>(this DataSetContext context, List<T> items) where T : EntityBase, new()
         {
             using (context)
             {
@@ -263,7 +261,7 @@ namespace DAL_EF.Tools
                 return context.SaveChanges();
             }
         }
-        public static int Update<T>(DataSetContext context, T item) where T : EntityBase
+        public static int Update<T>(this DataSetContext context, T item) where T : EntityBase
         {
             using (context)
             {
@@ -275,7 +273,7 @@ namespace DAL_EF.Tools
                 return context.SaveChanges();
             }
         }
-        public static int Update<T>(DataSetContext context, List<T> items) where T : EntityBase
+        public static int Update<T>(this DataSetContext context, List<T> items) where T : EntityBase
         {
             using (context)
             {
@@ -287,7 +285,7 @@ namespace DAL_EF.Tools
                 return context.SaveChanges();
             }
         }
-        public static int DetailsChange<T>(DataSetContext context, List<T> items, List<T> delItems) where T : EntityBase, new()
+        public static int DetailsChange<T>(this DataSetContext context, List<T> items, List<T> delItems) where T : EntityBase, new()
         {
             using (context)
             {
@@ -319,7 +317,7 @@ namespace DAL_EF.Tools
                 return context.SaveChanges();
             }
         }
-        public static int DetailsChange<T, T2>(DataSetContext context, List<T> items, List<T2> items2) where T : EntityBase, new() where T2 : EntityBase, new()
+        public static int DetailsChange<T, T2>(this DataSetContext context, List<T> items, List<T2> items2) where T : EntityBase, new() where T2 : EntityBase, new()
         {
             using (context)
             {
@@ -352,7 +350,7 @@ namespace DAL_EF.Tools
                 return context.SaveChanges();
             }
         }
-        public static int DetailsChange<MT, T>(DataSetContext context, MT mainItem, List<T> items, List<T> delItems, string ForeignKeyName = "") where MT : EntityBase, new() where T : EntityBase, new()
+        public static int DetailsChange<MT, T>(this DataSetContext context, MT mainItem, List<T> items, List<T> delItems, string ForeignKeyName = "") where MT : EntityBase, new() where T : EntityBase, new()
         {
             using (context)
             {
@@ -406,7 +404,7 @@ namespace DAL_EF.Tools
                 return context.SaveChanges();
             }
         }
-        public static int DetailsChange<MT, TOne, TTwo>(DataSetContext context, MT mainItem, List<TOne> itemsOne, List<TOne> delItemsOne, List<TTwo> itemsTwo, List<TTwo> delItemsTwo, string ForeignKeyName = "") where MT : EntityBase, new() where TOne : EntityBase, new() where TTwo : EntityBase, new()
+        public static int DetailsChange<MT, TOne, TTwo>(this DataSetContext context, MT mainItem, List<TOne> itemsOne, List<TOne> delItemsOne, List<TTwo> itemsTwo, List<TTwo> delItemsTwo, string ForeignKeyName = "") where MT : EntityBase, new() where TOne : EntityBase, new() where TTwo : EntityBase, new()
         {
             using (context)
             {
@@ -486,7 +484,7 @@ namespace DAL_EF.Tools
             }
         }
 
-        public static int Remove<T>(DataSetContext context,T item,bool IsSoft = true) where T : EntityBase
+        public static int Remove<T>(this DataSetContext context,T item,bool IsSoft = true) where T : EntityBase
         {
             using (context)
             {
@@ -507,7 +505,7 @@ namespace DAL_EF.Tools
                 return context.SaveChanges();
             }
         }
-        public static int Remove<T>(DataSetContext context, List<T> items, bool IsSoft = true) where T : EntityBase
+        public static int Remove<T>(this DataSetContext context, List<T> items, bool IsSoft = true) where T : EntityBase
         {
             using (context)
             {

@@ -1,5 +1,4 @@
 using DAL_EF.Context;
-using DAL_EF.IBase;
 using Model.Entity;
 using System.Data.Entity;
 
@@ -67,10 +66,9 @@ namespace Model
         {
             get
             {
-                // |DataDirectory| is resolved at runtime to the app's data folder.
-                // MultipleActiveResultSets lets several queries stay open on one connection, e.g.
-                // lazy loading while iterating a result.
-                return _context ?? (_context = new EfDbContext(this, @"data source=(LocalDB)\v11.0;attachdbfilename=|DataDirectory|\RLMI.mdf;integrated security=True;MultipleActiveResultSets=True;App=EntityFramework"));
+                // The named connection string "EfDbContext" in the program's config says which
+                // database and provider are used.
+                return _context ?? (_context = new EfDbContext(this));
             }
             set
             {
