@@ -276,14 +276,14 @@ namespace Domain_DEV.Tools
                             // a value that is not numeric throws. The combo's value is used in
                             // place of byValue.
                             if (tmpCOM.SelectedValue != null && Int32.Parse(tmpCOM.SelectedValue.ToString()) > 0 && !String.IsNullOrEmpty(tmpCOM.SelectedValue.ToString()))
-                                tmp = SearchOption<T>.BuildExpressionStatic(strList[0], tmpCOM.SelectedValue.ToString(), strList[1]);
+                                tmp = SearchOption<T>.BuildExpressionStatic(strList[0], tmpCOM.SelectedValue.ToString(), strList[1]) as Expression<Func<T, bool>>;
 
                         }
                         else
                         {
 
 
-                            tmp = SearchOption<T>.BuildExpressionStatic(strList[0], byValue, strList[1]);
+                            tmp = SearchOption<T>.BuildExpressionStatic(strList[0], byValue, strList[1]) as Expression<Func<T, bool>>;
 
                         }
                         if (tmp != null)
