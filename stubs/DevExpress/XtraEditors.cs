@@ -94,6 +94,12 @@ namespace DevExpress.XtraEditors
         public RepositoryItemTextEdit Properties { get; } = new RepositoryItemTextEdit();
     }
 
+    /// <summary> A date typed as text; ControlData fills it with the current time when empty.
+    /// </summary>
+    public class DateEdit : TextEdit
+    {
+    }
+
     /// <summary> The user's answer comes back as the DialogResult of the button pressed; closing
     /// the box gives Cancel (No for a yes/no box).
     /// </summary>

@@ -68,6 +68,10 @@ namespace DevExpress.XtraGrid
                 MultiSelect = false,
                 RowHeadersWidth = 24
             };
+            // A value that does not fit the column's type is refused and the cell keeps its old value.
+            Grid.DataError += (s, e) => e.ThrowException = false;
+            // Computed columns (e.g. a subtotal) show their new value once a cell changes.
+            Grid.CellValueChanged += (s, e) => { if (e.RowIndex >= 0) Grid.InvalidateRow(e.RowIndex); };
             Controls.Add(Grid);
         }
 
@@ -178,6 +182,24 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowGroupPanel { get; set; }
     }
 
+    public class GridOptionsBehavior
+    {
+        private readonly GridView _view;
+
+        internal GridOptionsBehavior(GridView view)
+        {
+            _view = view;
+        }
+
+        /// <summary> Whether cells can be edited at all (each column's AllowEdit still applies).
+        /// </summary>
+        public bool Editable
+        {
+            get { return !_view.GridControl.Grid.ReadOnly; }
+            set { _view.GridControl.Grid.ReadOnly = !value; }
+        }
+    }
+
     public class GridColumnCollection : List<GridColumn>
     {
     }
@@ -185,6 +207,13 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridView : BaseView
     {
         public GridColumnCollection Columns { get; } = new GridColumnCollection();
+
+        public GridView()
+        {
+            OptionsBehavior = new GridOptionsBehavior(this);
+        }
+
+        public GridOptionsBehavior OptionsBehavior { get; private set; }
 
         public GridOptionsFilter OptionsFilter { get; } = new GridOptionsFilter();
 
@@ -200,6 +229,20 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             get { return GridControl.Grid.CurrentRow == null ? -1 : GridControl.Grid.CurrentRow.Index; }
             set { GridControl.Grid.CurrentCell = GridControl.Grid.Rows[value].Cells.Cast<DataGridViewCell>().First(c => c.Visible); }
+        }
+
+        /// <summary> Ends the cell edit under way, writing its value to the row.
+        /// </summary>
+        public void CloseEditor()
+        {
+            GridControl.Grid.EndEdit();
+        }
+
+        /// <summary> Shows the rows' current values.
+        /// </summary>
+        public void RefreshData()
+        {
+            GridControl.Grid.Refresh();
         }
 
         /// <summary> The data-source object shown in that row, null for no row.
