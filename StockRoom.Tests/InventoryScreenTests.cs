@@ -1,10 +1,13 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using BLL.BasicFunctionManage;
 using DAL_EF.Migration;
 using DAL_EF.Tools;
 using Model;
+using Domain_DEV;
 using Model.Entity;
 using NPOI.SS.UserModel;
 using Xunit;
@@ -16,6 +19,7 @@ namespace StockRoom.Tests
         public InventoryScreenTests()
         {
             DatabaseInitializer.Initialize();
+            Session<UserInfo>.UserInfo = new UserInfo { LoginAccount = "tester", UserName = "测试员" };
             // Earlier tests' pending sheets would block 新建盘点.
             DataSetHelper.Remove(new Efdbc(), DataSetHelper.GetItemList<StockInventory>(new Efdbc(), s => s.State == 1 && !s.IsDelete), true);
         }
@@ -87,6 +91,88 @@ namespace StockRoom.Tests
                 }
             });
             Assert.True(DataSetHelper.GetItemById<StockInventory>(new Efdbc(), sheet.Id, true).IsDelete);
+        }
+    
+        /// <summary> A pending sheet with one line per goods, counted before as its stock.
+        /// </summary>
+        private static StockInventory NewSheet(params GoodsStock[] goods)
+        {
+            var sheet = new StockInventory { State = 1, OperatorDate = DateTime.Now };
+            var lines = new List<StockInventoryDetails>();
+            foreach (var g in goods)
+            {
+                lines.Add(new StockInventoryDetails { Code = g.Code, GoodsName = g.GoodsName, Model = g.Model, Unit = g.Unit, Price = g.Price, FrontCount = g.Count });
+            }
+            DataSetHelper.DetailsChange(new Efdbc(), sheet, lines, null, "StockInventoryId");
+            return DataSetHelper.GetItemById<StockInventory>(new Efdbc(), lines[0].StockInventoryId);
+        }
+
+        private static List<StockInventoryDetails> LinesOf(StockInventory sheet)
+        {
+            return DataSetHelper.GetItemList<StockInventoryDetails>(new Efdbc(), d => d.StockInventoryId == sheet.Id && !d.IsDelete).OrderBy(d => d.Code).ToList();
+        }
+
+        [Fact]
+        public void ResultEntryStoresCountsAndExports()
+        {
+            string key = DataLayerTests.Key();
+            var sheet = NewSheet(DataLayerTests.NewGoods("A" + key, 5), DataLayerTests.NewGoods("B" + key, 7));
+            string path = ExportPath();
+            Ui.Run(() =>
+            {
+                using (var dialog = new StockInventoryEdit(sheet, StockInventoryEdit.InBtn.Edit))
+                {
+                    dialog.Show();
+                    Assert.False(Ui.Find<Button>(dialog, "sbtnAddLine").Visible);
+                    InStockEditTests.SetCell(dialog, 0, "BackCount", 4m);
+                    InStockEditTests.SetCell(dialog, 1, "BackCount", 8m);
+                    InStockEditTests.SetCell(dialog, 1, "Remark", "多一个");
+                    Ui.Answer(() => Ui.Click(dialog, "sbtnExport"), Ui.SaveAs(path));
+                    Ui.Click(dialog, "sbtnSave");
+                    Assert.Equal(DialogResult.OK, dialog.DialogResult);
+                }
+            });
+            var lines = LinesOf(sheet);
+            Assert.Equal(new[] { 4m, 8m }, lines.Select(l => l.BackCount));
+            Assert.Equal("多一个", lines[1].Remark);
+            var rows = ReadExcel(path);
+            Assert.Equal(new[] { "A" + key, "B" + key }, rows.Skip(1).Select(r => r[0]));
+            Assert.Equal("多一个", rows[2][5]);
+        }
+
+        [Fact]
+        public void AuditSetsStockToCountedAndAllowsANewSheet()
+        {
+            string key = DataLayerTests.Key();
+            var a = DataLayerTests.NewGoods("A" + key, 5);
+            var sheet = NewSheet(a);
+            var line = LinesOf(sheet).Single();
+            line.BackCount = 3;
+            DataSetHelper.Update(new Efdbc(), line);
+            Ui.Run(() =>
+            {
+                using (var dialog = new StockInventoryEdit(sheet, StockInventoryEdit.InBtn.See))
+                {
+                    dialog.Show();
+                    Assert.True(Ui.Find<Button>(dialog, "sbtnExport").Visible);
+                    Ui.Answer(() => Ui.Click(dialog, "sbtnAudit"), Ui.Press("确定"));
+                    Assert.Equal(DialogResult.OK, dialog.DialogResult);
+                }
+            });
+            Assert.Equal(3, new Efdbc().GetItemById<GoodsStock>(a.Id).Count);
+            var audited = new Efdbc().GetItemById<StockInventory>(sheet.Id);
+            Assert.Equal(2, audited.State);
+            Assert.Equal("测试员", audited.Auditing);
+
+            Ui.Run(() =>
+            {
+                var screen = new StockInventoryMain();
+                using (Ui.Show(screen))
+                {
+                    Ui.Answer(() => Ui.Click(screen, "sbtnAdd"), Ui.Press("确定"), Ui.Press("否"));
+                }
+            });
+            Assert.NotNull(Pending());
         }
     }
 }

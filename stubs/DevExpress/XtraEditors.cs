@@ -112,9 +112,9 @@ namespace DevExpress.XtraEditors
 
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons)
         {
-            using (var box = new Form { Text = caption, FormBorderStyle = FormBorderStyle.FixedDialog, StartPosition = FormStartPosition.CenterScreen, MinimizeBox = false, MaximizeBox = false, ShowInTaskbar = false, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Padding = new Padding(12) })
+            using (var box = new Form { Text = caption, FormBorderStyle = FormBorderStyle.FixedDialog, StartPosition = FormStartPosition.CenterScreen, MinimizeBox = false, MaximizeBox = false, ShowInTaskbar = false })
             {
-                var layout = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, AutoSize = true };
+                var layout = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, AutoSize = true, Location = new Point(12, 12) };
                 layout.Controls.Add(new Label { Text = text, AutoSize = true, MaximumSize = new Size(480, 0), Margin = new Padding(3, 3, 3, 12) });
                 var row = new FlowLayoutPanel { AutoSize = true };
                 switch (buttons)
@@ -134,6 +134,7 @@ namespace DevExpress.XtraEditors
                 }
                 layout.Controls.Add(row);
                 box.Controls.Add(layout);
+                box.ClientSize = new Size(layout.PreferredSize.Width + 24, layout.PreferredSize.Height + 24);
                 box.AcceptButton = (IButtonControl)row.Controls[0];
                 DialogResult result = box.ShowDialog();
                 if (buttons == MessageBoxButtons.YesNo && result == DialogResult.Cancel)

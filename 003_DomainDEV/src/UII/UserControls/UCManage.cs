@@ -53,7 +53,7 @@ namespace Domain_DEV.UII.UserControls
 
         /// <summary> 导出Excel：询问保存位置后写出列表
         /// </summary>
-        protected void ExportExcel<T>(DataSetContext context, List<T> list)
+        public static void ExportExcel<T>(DataSetContext context, List<T> list)
         {
             using (var dialog = new SaveFileDialog { Filter = "Excel文件(*.xlsx)|*.xlsx|Excel 97-2003(*.xls)|*.xls", FileName = "导出.xlsx" })
             {
