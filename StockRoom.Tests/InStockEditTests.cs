@@ -125,7 +125,8 @@ namespace StockRoom.Tests
         {
             string key = DataLayerTests.Key();
             var old = DataLayerTests.NewGoods("A" + key, 10, 2);
-            var receipt = NewReceipt(key, ("A" + key, 4, 10), ("B" + key, 5, 3));
+            // B is a new code on two lines: the second line adds to the goods the first one made.
+            var receipt = NewReceipt(key, ("A" + key, 4, 10), ("B" + key, 5, 1), ("B" + key, 5, 2));
             Ui.Run(() =>
             {
                 using (var dialog = new InStockEdit(receipt, InStockEdit.InBtn.See))

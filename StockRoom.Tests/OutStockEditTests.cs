@@ -116,9 +116,10 @@ namespace StockRoom.Tests
             string key = DataLayerTests.Key();
             var a = DataLayerTests.NewGoods("A" + key, 10);
             var b = DataLayerTests.NewGoods("B" + key, 5);
-            NewIssue(false, key, (a, 4), (b, 5));
+            // Two lines of the same goods are taken out together.
+            NewIssue(false, key, (a, 4), (b, 5), (a, 1));
             Assert.Equal(new[] { "确定审核此单据？" }, Audit(Issue(key), false));
-            Assert.Equal(new[] { 6m, 0m }, new[] { CountOf(a), CountOf(b) });
+            Assert.Equal(new[] { 5m, 0m }, new[] { CountOf(a), CountOf(b) });
             var issue = Issue(key);
             Assert.Equal(2, issue.State);
             Assert.Equal("测试员", issue.Auditing);
