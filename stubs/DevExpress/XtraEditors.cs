@@ -36,8 +36,6 @@ namespace DevExpress.XtraEditors
 
     public class XtraForm : Form
     {
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
     }
 
     public class LabelControl : Label

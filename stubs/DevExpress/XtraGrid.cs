@@ -238,13 +238,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             GridControl.Grid.EndEdit();
         }
 
-        /// <summary> Shows the rows' current values.
-        /// </summary>
-        public void RefreshData()
-        {
-            GridControl.Grid.Refresh();
-        }
-
         /// <summary> The data-source object shown in that row, null for no row.
         /// </summary>
         public object GetRow(int rowHandle)
