@@ -23,22 +23,35 @@ namespace StockRoom.Tests
             return DataSetHelper.GetItemById<GoodsStock>(new Efdbc(), id);
         }
 
+        /// <summary> 修改档案 from the list: the dialog saves the stored record, so stock raised
+        /// after the list was loaded stays.
+        /// </summary>
         [Fact]
-        public void ChangedNameIsStored()
+        public void EditFromListKeepsStockRaisedMeanwhile()
         {
-            var goods = DataLayerTests.NewGoods(DataLayerTests.Key());
+            string key = DataLayerTests.Key();
+            var goods = DataLayerTests.NewGoods(key, 7);
             Ui.Run(() =>
             {
-                using (var dialog = new GoodsEdit(Stored(goods.Id)))
+                var screen = new StockQueryMain();
+                using (Ui.Show(screen))
                 {
-                    dialog.Show();
-                    Assert.Equal(goods.Code, Ui.Find<TextEdit>(dialog, "Code").Text);
-                    Ui.Find<TextEdit>(dialog, "GoodsName").Text = "新名称";
-                    Ui.Click(dialog, "sbtnSave");
-                    Assert.Equal(DialogResult.OK, dialog.DialogResult);
+                    ListScreenTests.Search(screen, key);
+                    var raised = Stored(goods.Id);
+                    raised.Count = 10;
+                    DataSetHelper.Update(new Efdbc(), raised);
+
+                    ListScreenTests.Focus<GoodsStock>(screen, goods.Id);
+                    Ui.Answer(() => Ui.Click(screen, "sbtnEdit"), dialog =>
+                    {
+                        Ui.Find<TextEdit>(dialog, "GoodsName").Text = "新名称";
+                        Ui.Click(dialog, "sbtnSave");
+                        return true;
+                    });
                 }
             });
             Assert.Equal("新名称", Stored(goods.Id).GoodsName);
+            Assert.Equal(10, Stored(goods.Id).Count);
         }
 
         [Fact]

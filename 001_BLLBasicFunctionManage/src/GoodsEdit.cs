@@ -19,7 +19,7 @@ namespace BLL.BasicFunctionManage
         public GoodsEdit(GoodsStock item)
         {
             InitializeComponent();
-            _item = item;
+            _item = DataSetHelper.GetItemById<GoodsStock>(new Efdbc(), item.Id);
             ControlHelp.GetAllControls(this).InitialFromEntity(_item);
         }
 

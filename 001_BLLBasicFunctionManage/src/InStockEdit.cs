@@ -18,7 +18,7 @@ namespace BLL.BasicFunctionManage
         public InStockEdit(InStock bill, InBtn inBtn)
         {
             InitializeComponent();
-            _bill = bill ?? new InStock { State = 1, InputTime = DateTime.Now, SingleName = CurrentUserName };
+            _bill = bill != null ? DataSetHelper.GetItemById<InStock>(new Efdbc(), bill.Id) : new InStock { State = 1, InputTime = DateTime.Now, SingleName = CurrentUserName };
             int id = _bill.Id;
             var lines = id == 0 ? new List<InStockDetails>() : DataSetHelper.GetItemList<InStockDetails>(new Efdbc(), d => d.InStockId == id && !d.IsDelete);
             ShowBill(_bill, lines, inBtn, _bill.State == 1);

@@ -19,7 +19,7 @@ namespace BLL.BasicFunctionManage
         public OutStockEdit(OutStock bill, InBtn inBtn)
         {
             InitializeComponent();
-            _bill = bill ?? new OutStock { State = 1, OutTime = DateTime.Now, SingleName = CurrentUserName };
+            _bill = bill != null ? DataSetHelper.GetItemById<OutStock>(new Efdbc(), bill.Id) : new OutStock { State = 1, OutTime = DateTime.Now, SingleName = CurrentUserName };
             int id = _bill.Id;
             var lines = id == 0 ? new List<OutStockDetails>() : DataSetHelper.GetItemList<OutStockDetails>(new Efdbc(), d => d.OutStockId == id && !d.IsDelete, true);
             ShowBill(_bill, lines, inBtn, _bill.State == 1);

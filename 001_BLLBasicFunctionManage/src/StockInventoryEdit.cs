@@ -19,7 +19,7 @@ namespace BLL.BasicFunctionManage
         public StockInventoryEdit(StockInventory bill, InBtn inBtn)
         {
             InitializeComponent();
-            _bill = bill;
+            _bill = DataSetHelper.GetItemById<StockInventory>(new Efdbc(), bill.Id);
             int id = _bill.Id;
             ShowBill(_bill, DataSetHelper.GetItemList<StockInventoryDetails>(new Efdbc(), d => d.StockInventoryId == id && !d.IsDelete), inBtn, _bill.State == 1);
             // 盘点明细来自新建盘点时的库存，不增删
