@@ -150,5 +150,33 @@ namespace StockRoom.Tests
             var b = new Efdbc().GetItem<GoodsStock>(g => g.Code == code && !g.IsDelete);
             Assert.Equal(new object[] { "名B" + key, "M6", "个", 5m, 3m }, new object[] { b.GoodsName, b.Model, b.Unit, b.Price, b.Count });
         }
+
+        /// <summary> 锁仓: while a count sheet is pending, 审核 is refused; once it is deleted, 审核 goes through.
+        /// </summary>
+        [Fact]
+        public void AuditIsRefusedWhileACountIsPending()
+        {
+            string key = DataLayerTests.Key();
+            var goods = DataLayerTests.NewGoods("A" + key, 7);
+            var receipt = NewReceipt(key, ("A" + key, 2, 3));
+            var sheet = new StockInventory { State = 1, OperatorDate = DateTime.Now };
+            DataSetHelper.Add(new Efdbc(), ref sheet);
+            Ui.Run(() =>
+            {
+                using (var dialog = new InStockEdit(receipt, InStockEdit.InBtn.See))
+                {
+                    dialog.Show();
+                    var texts = Ui.Answer(() => Ui.Click(dialog, "sbtnAudit"), Ui.Press("确定"));
+                    Assert.Equal(new[] { "盘点中（已锁仓），不能审核。" }, texts);
+                    Assert.Equal(7, new Efdbc().GetItemById<GoodsStock>(goods.Id).Count);
+                    Assert.Equal(1, new Efdbc().GetItemById<InStock>(receipt.Id).State);
+
+                    DataSetHelper.Remove(new Efdbc(), sheet, true);
+                    Ui.Answer(() => Ui.Click(dialog, "sbtnAudit"), Ui.Press("确定"));
+                    Assert.Equal(DialogResult.OK, dialog.DialogResult);
+                }
+            });
+            Assert.Equal(10, new Efdbc().GetItemById<GoodsStock>(goods.Id).Count);
+        }
     }
 }

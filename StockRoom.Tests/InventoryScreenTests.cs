@@ -14,13 +14,18 @@ using Xunit;
 
 namespace StockRoom.Tests
 {
-    public class InventoryScreenTests
+    public class InventoryScreenTests : IDisposable
     {
         public InventoryScreenTests()
         {
             DatabaseInitializer.Initialize();
             Session<UserInfo>.UserInfo = new UserInfo { LoginAccount = "tester", UserName = "测试员" };
-            // Earlier tests' pending sheets would block 新建盘点.
+        }
+
+        /// <summary> A pending sheet blocks 新建盘点 and locks the stock room, so none outlives its test.
+        /// </summary>
+        public void Dispose()
+        {
             DataSetHelper.Remove(new Efdbc(), DataSetHelper.GetItemList<StockInventory>(new Efdbc(), s => s.State == 1 && !s.IsDelete), true);
         }
 

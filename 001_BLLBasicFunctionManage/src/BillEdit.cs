@@ -4,9 +4,11 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using DAL_EF.Entity;
+using DAL_EF.Tools;
 using DevExpress.XtraGrid.Columns;
 using Domain_DEV;
 using Domain_DEV.Tools;
+using Model;
 using Model.Entity;
 using ToolsCollect;
 
@@ -100,6 +102,15 @@ namespace BLL.BasicFunctionManage
         protected static bool ConfirmAudit()
         {
             return MessageShower.ComfirnMessage("确定审核此单据？") == DialogResult.OK;
+        }
+
+        /// <summary> 锁仓：有未审核的盘点单时提示并返回 true（入库、出库单此时不能审核）
+        /// </summary>
+        protected static bool StockLocked()
+        {
+            if (!DataSetHelper.ExistData<StockInventory>(new Efdbc(), s => s.State == 1 && !s.IsDelete)) return false;
+            MessageShower.ShowMessage("盘点中（已锁仓），不能审核。");
+            return true;
         }
 
         /// <summary> 新增行

@@ -34,7 +34,7 @@ namespace BLL.BasicFunctionManage
 
         protected override void Audit()
         {
-            if (!ConfirmAudit()) return;
+            if (StockLocked() || !ConfirmAudit()) return;
             var stock = new List<GoodsStock>();
             foreach (var line in Lines)
             {

@@ -64,7 +64,7 @@ namespace BLL.BasicFunctionManage
         /// </summary>
         protected override void Audit()
         {
-            if (!ConfirmAudit()) return;
+            if (StockLocked() || !ConfirmAudit()) return;
             var stock = new List<GoodsStock>();
             var wrong = new List<string>();
             foreach (var group in Lines.GroupBy(l => l.GoodsStock_Id))
