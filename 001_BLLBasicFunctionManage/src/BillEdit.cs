@@ -18,7 +18,7 @@ namespace BLL.BasicFunctionManage
     /// 单据对话框基类（入库、出库、盘点）：表头区 GroupHeader、明细表 gvLines、按钮区。
     /// 编辑：表头与明细可改，显示新增行/删除行/保存；查看：全部只读，待审核时显示审核。
     /// </summary>
-    public partial class BillEdit<TLine> : DevExpress.XtraEditors.XtraForm where TLine : EntityBase, new()
+    public abstract partial class BillEdit<TLine> : DevExpress.XtraEditors.XtraForm where TLine : EntityBase, new()
     {
         /// <summary> 打开方式
         /// </summary>
@@ -120,13 +120,9 @@ namespace BLL.BasicFunctionManage
             Lines.Add(new TLine());
         }
 
-        protected virtual void Save()
-        {
-        }
+        protected abstract void Save();
 
-        protected virtual void Audit()
-        {
-        }
+        protected abstract void Audit();
 
         private void sbtnAddLine_Click(object sender, EventArgs e)
         {

@@ -107,7 +107,6 @@ namespace BLL.BasicFunctionManage
             // 
             this.Price.Location = new System.Drawing.Point(110, 104);
             this.Price.Properties.ReadOnly = true;
-            this.Price.ReadOnly = true;
             this.Price.Name = "Price";
             this.Price.Size = new System.Drawing.Size(180, 24);
             this.Price.TabIndex = 4;
@@ -122,7 +121,6 @@ namespace BLL.BasicFunctionManage
             // 
             this.Count.Location = new System.Drawing.Point(410, 104);
             this.Count.Properties.ReadOnly = true;
-            this.Count.ReadOnly = true;
             this.Count.Name = "Count";
             this.Count.Size = new System.Drawing.Size(180, 24);
             this.Count.TabIndex = 5;
@@ -137,7 +135,6 @@ namespace BLL.BasicFunctionManage
             // 
             this.Money.Location = new System.Drawing.Point(110, 144);
             this.Money.Properties.ReadOnly = true;
-            this.Money.ReadOnly = true;
             this.Money.Name = "Money";
             this.Money.Size = new System.Drawing.Size(180, 24);
             this.Money.TabIndex = 6;

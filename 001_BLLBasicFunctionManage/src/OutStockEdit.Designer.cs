@@ -84,7 +84,6 @@ namespace BLL.BasicFunctionManage
             this.Code.Location = new System.Drawing.Point(115, 32);
             this.Code.Name = "Code";
             this.Code.Properties.ReadOnly = true;
-            this.Code.ReadOnly = true;
             this.Code.Size = new System.Drawing.Size(190, 24);
             this.Code.TabIndex = 0;
             // 
@@ -125,7 +124,6 @@ namespace BLL.BasicFunctionManage
             this.SingleName.Location = new System.Drawing.Point(115, 66);
             this.SingleName.Name = "SingleName";
             this.SingleName.Properties.ReadOnly = true;
-            this.SingleName.ReadOnly = true;
             this.SingleName.Size = new System.Drawing.Size(190, 24);
             this.SingleName.TabIndex = 3;
             // 
@@ -140,7 +138,6 @@ namespace BLL.BasicFunctionManage
             this.Money.Location = new System.Drawing.Point(435, 66);
             this.Money.Name = "Money";
             this.Money.Properties.ReadOnly = true;
-            this.Money.ReadOnly = true;
             this.Money.Size = new System.Drawing.Size(190, 24);
             this.Money.TabIndex = 4;
             // 
@@ -155,7 +152,6 @@ namespace BLL.BasicFunctionManage
             this.StateCn.Location = new System.Drawing.Point(755, 66);
             this.StateCn.Name = "StateCn";
             this.StateCn.Properties.ReadOnly = true;
-            this.StateCn.ReadOnly = true;
             this.StateCn.Size = new System.Drawing.Size(190, 24);
             this.StateCn.TabIndex = 5;
             // 

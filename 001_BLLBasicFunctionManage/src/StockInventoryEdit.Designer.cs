@@ -73,7 +73,6 @@ namespace BLL.BasicFunctionManage
             this.Code.Location = new System.Drawing.Point(115, 32);
             this.Code.Name = "Code";
             this.Code.Properties.ReadOnly = true;
-            this.Code.ReadOnly = true;
             this.Code.Size = new System.Drawing.Size(190, 24);
             this.Code.TabIndex = 0;
             // 
@@ -88,7 +87,6 @@ namespace BLL.BasicFunctionManage
             this.OperatorName.Location = new System.Drawing.Point(435, 32);
             this.OperatorName.Name = "OperatorName";
             this.OperatorName.Properties.ReadOnly = true;
-            this.OperatorName.ReadOnly = true;
             this.OperatorName.Size = new System.Drawing.Size(190, 24);
             this.OperatorName.TabIndex = 1;
             // 
@@ -103,7 +101,6 @@ namespace BLL.BasicFunctionManage
             this.OperatorDate.Location = new System.Drawing.Point(755, 32);
             this.OperatorDate.Name = "OperatorDate";
             this.OperatorDate.Properties.ReadOnly = true;
-            this.OperatorDate.ReadOnly = true;
             this.OperatorDate.Size = new System.Drawing.Size(190, 24);
             this.OperatorDate.TabIndex = 2;
             // 
@@ -118,7 +115,6 @@ namespace BLL.BasicFunctionManage
             this.StateCn.Location = new System.Drawing.Point(115, 66);
             this.StateCn.Name = "StateCn";
             this.StateCn.Properties.ReadOnly = true;
-            this.StateCn.ReadOnly = true;
             this.StateCn.Size = new System.Drawing.Size(190, 24);
             this.StateCn.TabIndex = 3;
             // 

@@ -72,11 +72,22 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    /// <summary> Editor settings; only its ISupportInitialize is used.
+    /// <summary> Editor settings: ReadOnly acts on the editor it belongs to.
     /// </summary>
     public class RepositoryItemTextEdit : ISupportInitialize
     {
-        public bool ReadOnly { get; set; }
+        private readonly TextBox _editor;
+
+        public RepositoryItemTextEdit(TextBox editor)
+        {
+            _editor = editor;
+        }
+
+        public bool ReadOnly
+        {
+            get { return _editor.ReadOnly; }
+            set { _editor.ReadOnly = value; }
+        }
 
         public void BeginInit()
         {
@@ -89,7 +100,12 @@ namespace DevExpress.XtraEditors
 
     public class TextEdit : TextBox
     {
-        public RepositoryItemTextEdit Properties { get; } = new RepositoryItemTextEdit();
+        public TextEdit()
+        {
+            Properties = new RepositoryItemTextEdit(this);
+        }
+
+        public RepositoryItemTextEdit Properties { get; }
     }
 
     /// <summary> A date typed as text; ControlData fills it with the current time when empty.

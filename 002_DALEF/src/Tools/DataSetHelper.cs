@@ -114,7 +114,7 @@ namespace DAL_EF.Tools
             }
             return result;
         }
-        public static T GetItemBySearchOption<T>(this DataSetContext context, SearchOption<T> option) where T : EntityBase
+        public static T GetItemBySearchOption<T>(DataSetContext context, SearchOption<T> option) where T : EntityBase
         {
             using (context)
             {
@@ -225,7 +225,7 @@ namespace DAL_EF.Tools
                 return query.FirstOrDefault(expression);
             }
         }
-        public static bool ExistData<T>(this DataSetContext context, Expression<Func<T, bool>> expression) where T : EntityBase
+        public static bool ExistData<T>(DataSetContext context, Expression<Func<T, bool>> expression) where T : EntityBase
         {
             bool isOk = false;
             using (context)
@@ -236,7 +236,7 @@ namespace DAL_EF.Tools
             }
             return isOk;
         }
-        public static int Add<T>(this DataSetContext context, ref T item) where T : EntityBase, new()
+        public static int Add<T>(DataSetContext context, ref T item) where T : EntityBase, new()
         {
             using (context)
             {
@@ -249,7 +249,7 @@ namespace DAL_EF.Tools
                 return rtv;
             }
         }
-        public static int Add<T>(this DataSetContext context, List<T> items) where T : EntityBase, new()
+        public static int Add<T>(DataSetContext context, List<T> items) where T : EntityBase, new()
         {
             using (context)
             {
@@ -261,7 +261,7 @@ namespace DAL_EF.Tools
                 return context.SaveChanges();
             }
         }
-        public static int Update<T>(this DataSetContext context, T item) where T : EntityBase
+        public static int Update<T>(DataSetContext context, T item) where T : EntityBase
         {
             using (context)
             {
@@ -273,7 +273,7 @@ namespace DAL_EF.Tools
                 return context.SaveChanges();
             }
         }
-        public static int Update<T>(this DataSetContext context, List<T> items) where T : EntityBase
+        public static int Update<T>(DataSetContext context, List<T> items) where T : EntityBase
         {
             using (context)
             {
@@ -285,7 +285,7 @@ namespace DAL_EF.Tools
                 return context.SaveChanges();
             }
         }
-        public static int DetailsChange<T>(this DataSetContext context, List<T> items, List<T> delItems) where T : EntityBase, new()
+        public static int DetailsChange<T>(DataSetContext context, List<T> items, List<T> delItems) where T : EntityBase, new()
         {
             using (context)
             {
@@ -317,7 +317,7 @@ namespace DAL_EF.Tools
                 return context.SaveChanges();
             }
         }
-        public static int DetailsChange<T, T2>(this DataSetContext context, List<T> items, List<T2> items2) where T : EntityBase, new() where T2 : EntityBase, new()
+        public static int DetailsChange<T, T2>(DataSetContext context, List<T> items, List<T2> items2) where T : EntityBase, new() where T2 : EntityBase, new()
         {
             using (context)
             {
@@ -404,7 +404,7 @@ namespace DAL_EF.Tools
                 return context.SaveChanges();
             }
         }
-        public static int DetailsChange<MT, TOne, TTwo>(this DataSetContext context, MT mainItem, List<TOne> itemsOne, List<TOne> delItemsOne, List<TTwo> itemsTwo, List<TTwo> delItemsTwo, string ForeignKeyName = "") where MT : EntityBase, new() where TOne : EntityBase, new() where TTwo : EntityBase, new()
+        public static int DetailsChange<MT, TOne, TTwo>(DataSetContext context, MT mainItem, List<TOne> itemsOne, List<TOne> delItemsOne, List<TTwo> itemsTwo, List<TTwo> delItemsTwo, string ForeignKeyName = "") where MT : EntityBase, new() where TOne : EntityBase, new() where TTwo : EntityBase, new()
         {
             using (context)
             {
@@ -505,7 +505,7 @@ namespace DAL_EF.Tools
                 return context.SaveChanges();
             }
         }
-        public static int Remove<T>(this DataSetContext context, List<T> items, bool IsSoft = true) where T : EntityBase
+        public static int Remove<T>(DataSetContext context, List<T> items, bool IsSoft = true) where T : EntityBase
         {
             using (context)
             {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
 
@@ -9,8 +8,7 @@ namespace ToolsCollect.ExcelOperation
 {
     public static class ExcelHelper
     {
-        /// <summary> 导出Excel：每个带 PropertyShow 的属性一列，按 Index 排序，以其名称为标题。
-        /// .xls 用旧格式，其余用 .xlsx。
+        /// <summary> 导出Excel（.xlsx）：每个带 PropertyShow 的属性一列，按 Index 排序，以其名称为标题。
         /// </summary>
         public static void Export<T>(List<T> list, string fileName)
         {
@@ -19,7 +17,7 @@ namespace ToolsCollect.ExcelOperation
                 .Where(c => c.Show != null)
                 .OrderBy(c => c.Show.Index)
                 .ToList();
-            IWorkbook workbook = Path.GetExtension(fileName).ToLowerInvariant() == ".xls" ? (IWorkbook)new HSSFWorkbook() : new XSSFWorkbook();
+            IWorkbook workbook = new XSSFWorkbook();
             ISheet sheet = workbook.CreateSheet("Sheet1");
             IRow header = sheet.CreateRow(0);
             for (int i = 0; i < columns.Count; i++)

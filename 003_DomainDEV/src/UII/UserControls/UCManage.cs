@@ -55,7 +55,7 @@ namespace Domain_DEV.UII.UserControls
         /// </summary>
         public static void ExportExcel<T>(DataSetContext context, List<T> list)
         {
-            using (var dialog = new SaveFileDialog { Filter = "Excel文件(*.xlsx)|*.xlsx|Excel 97-2003(*.xls)|*.xls", FileName = "导出.xlsx" })
+            using (var dialog = new SaveFileDialog { Filter = "Excel文件(*.xlsx)|*.xlsx", FileName = "导出.xlsx" })
             {
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {
