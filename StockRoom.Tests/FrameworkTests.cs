@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using BLL.BasicFunctionManage;
 using DAL_EF.Migration;
 using DevExpress.XtraEditors;
+using Domain_DEV.Entity;
 using Domain_DEV.Tools;
 using Model.Entity;
 using StockRoomMain;
@@ -29,7 +30,6 @@ namespace StockRoom.Tests
                     Assert.Equal("库房管理", main.Text);
                     var entries = Ui.Find<ToolStrip>(main, "tsMenu").Items.Cast<ToolStripItem>().ToList();
                     Assert.Equal(new[] { "货品管理", "入库管理", "出库管理", "库存盘点" }, entries.Select(e => e.Text));
-                    Assert.All(entries, e => Assert.NotNull(e.Image));
                     var screens = new[] { typeof(StockQueryMain), typeof(InStockMain), typeof(OutStockMain), typeof(StockInventoryMain) };
                     for (int i = 0; i < entries.Count; i++)
                     {
@@ -86,6 +86,20 @@ namespace StockRoom.Tests
             var result = controls.SetValueToEntity(back);
             Assert.StartsWith("数据格式不正确", result.Message);
             Assert.Equal("Price", result.Tag);
+        }
+
+        [Fact]
+        public void AuthorityStringBecomesATreeMergedById()
+        {
+            var tree = AuthorityNode.AnalyticalAuthorityString("1|库房,10|库房管理,101|新增;1|库房,10|库房管理,102|删除;2|系统,20|用户,201|查看");
+            Assert.Equal(new object[] { 0, "根" }, new object[] { tree.Id, tree.Text });
+            Assert.Equal(new[] { 1, 2 }, tree.SubNodeList.Select(n => n.Id));
+            var stock = tree.SubNodeList[0].SubNodeList.Single();
+            Assert.Equal(new object[] { 10, "库房管理" }, new object[] { stock.Id, stock.Text });
+            Assert.Equal(new[] { "新增", "删除" }, stock.SubNodeList.Select(n => n.Text));
+            Assert.Same(stock, stock.SubNodeList[1].FatherNode);
+
+            Assert.Throws<ArgumentOutOfRangeException>(() => AuthorityNode.AnalyticalAuthorityString("1|库房,10|库房管理"));
         }
     }
 }

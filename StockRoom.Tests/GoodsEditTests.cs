@@ -78,6 +78,20 @@ namespace StockRoom.Tests
             });
             Assert.Equal(goods.Code, Stored(goods.Id).Code);
             Assert.Equal(goods.GoodsName, Stored(goods.Id).GoodsName);
+
+            // A deleted record's code may be taken again.
+            DataSetHelper.Remove(new Efdbc(), other, true);
+            Ui.Run(() =>
+            {
+                using (var dialog = new GoodsEdit(Stored(goods.Id)))
+                {
+                    dialog.Show();
+                    Ui.Find<TextEdit>(dialog, "Code").Text = other.Code;
+                    Ui.Click(dialog, "sbtnSave");
+                    Assert.Equal(DialogResult.OK, dialog.DialogResult);
+                }
+            });
+            Assert.Equal(other.Code, Stored(goods.Id).Code);
         }
     }
 }

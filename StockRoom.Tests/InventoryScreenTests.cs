@@ -22,10 +22,12 @@ namespace StockRoom.Tests
             Session<UserInfo>.UserInfo = new UserInfo { LoginAccount = "tester", UserName = "测试员" };
         }
 
-        /// <summary> A pending sheet blocks 新建盘点 and locks the stock room, so none outlives its test.
+        /// <summary> A pending sheet blocks 新建盘点 and locks the stock room, so none outlives its
+        /// test; nor does the exported file.
         /// </summary>
         public void Dispose()
         {
+            File.Delete(_exportPath);
             DataSetHelper.Remove(new Efdbc(), DataSetHelper.GetItemList<StockInventory>(new Efdbc(), s => s.State == 1 && !s.IsDelete), true);
         }
 
@@ -34,10 +36,7 @@ namespace StockRoom.Tests
             return new Efdbc().GetItem<StockInventory>(s => s.State == 1 && !s.IsDelete);
         }
 
-        internal static string ExportPath()
-        {
-            return Path.Combine(Path.GetTempPath(), DataLayerTests.Key() + ".xlsx");
-        }
+        private readonly string _exportPath = Path.Combine(Path.GetTempPath(), DataLayerTests.Key() + ".xlsx");
 
         /// <summary> The data rows of the file's first sheet, as text.
         /// </summary>
@@ -55,13 +54,12 @@ namespace StockRoom.Tests
         public void NewCountSheetSnapshotsStockOnceAndExports()
         {
             var goods = DataLayerTests.NewGoods(DataLayerTests.Key(), 40);
-            string path = ExportPath();
             Ui.Run(() =>
             {
                 var screen = new StockInventoryMain();
                 using (Ui.Show(screen))
                 {
-                    Ui.Answer(() => Ui.Click(screen, "sbtnAdd"), Ui.Press("确定"), Ui.Press("是"), Ui.SaveAs(path));
+                    Ui.Answer(() => Ui.Click(screen, "sbtnAdd"), Ui.Press("确定"), Ui.Press("是"), Ui.SaveAs(_exportPath));
                     var sheet = Pending();
                     Assert.Equal(sheet.Id, ListScreenTests.Rows<StockInventory>(screen).First().Id);
 
@@ -74,7 +72,7 @@ namespace StockRoom.Tests
             Assert.Equal(DataSetHelper.GetItemList<GoodsStock>(new Efdbc()).Count, lines.Count);
             Assert.Equal(40, lines.Single(d => d.Code == goods.Code).FrontCount);
 
-            var rows = ReadExcel(path);
+            var rows = ReadExcel(_exportPath);
             Assert.Equal(new[] { "物资编码", "物资名称", "规格型号", "计量单位", "单价", "备注" }, rows[0]);
             Assert.Equal(lines.Count, rows.Length - 1);
             Assert.Contains(rows, r => r[0] == goods.Code);
@@ -122,7 +120,6 @@ namespace StockRoom.Tests
         {
             string key = DataLayerTests.Key();
             var sheet = NewSheet(DataLayerTests.NewGoods("A" + key, 5), DataLayerTests.NewGoods("B" + key, 7));
-            string path = ExportPath();
             Ui.Run(() =>
             {
                 using (var dialog = new StockInventoryEdit(sheet, StockInventoryEdit.InBtn.Edit))
@@ -132,7 +129,7 @@ namespace StockRoom.Tests
                     InStockEditTests.SetCell(dialog, 0, "BackCount", 4m);
                     InStockEditTests.SetCell(dialog, 1, "BackCount", 8m);
                     InStockEditTests.SetCell(dialog, 1, "Remark", "多一个");
-                    Ui.Answer(() => Ui.Click(dialog, "sbtnExport"), Ui.SaveAs(path));
+                    Ui.Answer(() => Ui.Click(dialog, "sbtnExport"), Ui.SaveAs(_exportPath));
                     Ui.Click(dialog, "sbtnSave");
                     Assert.Equal(DialogResult.OK, dialog.DialogResult);
                 }
@@ -140,7 +137,7 @@ namespace StockRoom.Tests
             var lines = LinesOf(sheet);
             Assert.Equal(new[] { 4m, 8m }, lines.Select(l => l.BackCount));
             Assert.Equal("多一个", lines[1].Remark);
-            var rows = ReadExcel(path);
+            var rows = ReadExcel(_exportPath);
             Assert.Equal(new[] { "A" + key, "B" + key }, rows.Skip(1).Select(r => r[0]));
             Assert.Equal("多一个", rows[2][5]);
         }

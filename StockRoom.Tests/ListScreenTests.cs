@@ -64,6 +64,11 @@ namespace StockRoom.Tests
                     Assert.Equal(new[] { key + "00" }, Rows<GoodsStock>(screen).Select(g => g.Code));
                     Ui.Click(screen, "btnFirst");
                     Assert.Equal(20, Rows<GoodsStock>(screen).Count);
+
+                    // A page past the end is brought back to the last page.
+                    Ui.Click(screen, "btnLast");
+                    Ui.Find<CheckBox>(screen, "checkBox1").Checked = true;
+                    Assert.Equal(20, Rows<GoodsStock>(screen).Count);
                 }
             });
         }
