@@ -25,6 +25,8 @@ namespace BLL.BasicFunctionManage
             // 盘点明细来自新建盘点时的库存，不增删
             sbtnAddLine.Visible = false;
             sbtnDelLine.Visible = false;
+            // 导出 is added after the base dialog has scaled its buttons; it takes their size
+            sbtnExport.Size = sbtnSave.Size;
         }
 
         protected override void Save()

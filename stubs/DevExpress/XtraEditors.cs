@@ -55,6 +55,19 @@ namespace DevExpress.XtraEditors
         }
 
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+
+        /// <summary> Scales MinimumSize and MaximumSize with the bounds, as the .NET Framework does;
+        /// Mono keeps them, so a button of fixed size would not shrink with its screen.
+        /// </summary>
+        protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
+        {
+            Size min = MinimumSize, max = MaximumSize;
+            MinimumSize = Size.Empty;
+            MaximumSize = Size.Empty;
+            base.ScaleControl(factor, specified);
+            MaximumSize = Size.Round(new SizeF(max.Width * factor.Width, max.Height * factor.Height));
+            MinimumSize = Size.Round(new SizeF(min.Width * factor.Width, min.Height * factor.Height));
+        }
     }
 
     /// <summary> A titled box; its caption is its Text.
