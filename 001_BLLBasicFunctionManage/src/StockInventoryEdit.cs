@@ -25,7 +25,7 @@ namespace BLL.BasicFunctionManage
             // 盘点明细来自新建盘点时的库存，不增删
             sbtnAddLine.Visible = false;
             sbtnDelLine.Visible = false;
-            // 导出 is added after the base dialog has scaled its buttons; it takes their size
+            // 导出在基类按钮缩放之后才加入，取与保存相同的大小
             sbtnExport.Size = sbtnSave.Size;
         }
 
