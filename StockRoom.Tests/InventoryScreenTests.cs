@@ -70,6 +70,7 @@ namespace StockRoom.Tests
             int id = Pending().Id;
             var lines = DataSetHelper.GetItemList<StockInventoryDetails>(new Efdbc(), d => d.StockInventoryId == id);
             Assert.Equal(DataSetHelper.GetItemList<GoodsStock>(new Efdbc()).Count, lines.Count);
+            Assert.Equal(Session<UserInfo>.UserInfo.UserName, Pending().OperatorName);
             Assert.Equal(40, lines.Single(d => d.Code == goods.Code).FrontCount);
 
             var rows = ReadExcel(_exportPath);

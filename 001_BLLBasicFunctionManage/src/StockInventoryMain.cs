@@ -54,6 +54,7 @@ namespace BLL.BasicFunctionManage
             var stockInventory = new StockInventory();
             stockInventory.State = 1;
             stockInventory.OperatorDate = DateTime.Now;
+            stockInventory.OperatorName = Domain_DEV.Session<UserInfo>.UserInfo.UserName;
 
             List<GoodsStock> goodsStockList;
             // Stock is read only after the user confirms, so the snapshot reflects stock at
