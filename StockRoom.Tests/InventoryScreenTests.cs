@@ -90,6 +90,13 @@ namespace StockRoom.Tests
                 using (Ui.Show(screen))
                 {
                     ListScreenTests.Focus<StockInventory>(screen, sheet.Id);
+                    sheet.State = 2;
+                    DataSetHelper.Update(new Efdbc(), sheet);
+                    var texts = Ui.Answer(() => Ui.Click(screen, "sbtnDel"), Ui.Press("确定"));
+                    Assert.Equal(new[] { "此单据已审核，不能删除！" }, texts);
+                    sheet.State = 1;
+                    DataSetHelper.Update(new Efdbc(), sheet);
+
                     Ui.Answer(() => Ui.Click(screen, "sbtnDel"), Ui.Press("确定"));
                     Assert.DoesNotContain(ListScreenTests.Rows<StockInventory>(screen), s => s.Id == sheet.Id);
                 }

@@ -115,6 +115,13 @@ namespace StockRoom.Tests
                     Assert.Equal(new[] { "此单据已审核，不能删除！" }, texts);
 
                     Focus<T>(screen, pending.Id);
+                    var approvedMeanwhile = newSheet(key, 2);
+                    approvedMeanwhile.Id = pending.Id;
+                    DataSetHelper.Update(new Efdbc(), approvedMeanwhile);
+                    texts = Ui.Answer(() => Ui.Click(screen, "sbtnDel"), Ui.Press("确定"));
+                    Assert.Equal(new[] { "此单据已审核，不能删除！" }, texts);
+                    DataSetHelper.Update(new Efdbc(), pending);
+
                     Ui.Answer(() => Ui.Click(screen, "sbtnDel"), Ui.Press("确定"));
                     Assert.Equal(new[] { audited.Id }, Rows<T>(screen).Select(r => r.Id));
                 }

@@ -57,7 +57,7 @@ namespace BLL.BasicFunctionManage
             InStock m = (InStock)gvData.GetRow(gvData.FocusedRowHandle);
             if (m == null) return;
             // The audit check reads the State of the grid row, which may be older than the
-            // database copy loaded below.
+            // database copy loaded below, so that copy is checked again.
             if (m.State == 2)
             {
                 MessageShowBox("此单据已审核，不能删除！");
@@ -66,6 +66,11 @@ namespace BLL.BasicFunctionManage
             // Deletion uses a copy freshly loaded by Id into a new context rather than the grid
             // row; if the record is no longer found, nothing is deleted and no message is shown.
             m = DataSetHelper.GetItemById<InStock>(new Model.Efdbc(), m.Id, false, false);
+            if (m != null && m.State == 2)
+            {
+                MessageShowBox("此单据已审核，不能删除！");
+                return;
+            }
             if (m != null)
             {
                 if (MessageComfirnBox("确定要删除选择项吗") == DialogResult.OK)

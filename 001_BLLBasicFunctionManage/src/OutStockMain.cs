@@ -100,6 +100,11 @@ namespace BLL.BasicFunctionManage
             // Reload the slip by Id through a new context rather than removing the grid row
             // object; if no record comes back, nothing is deleted and no message is shown.
             item = DataSetHelper.GetItemById<OutStock>(new Efdbc(), item.Id, false, false);
+            if (item != null && item.State == 2)
+            {
+                MessageShowBox("此单据已审核，不能删除！");
+                return;
+            }
             if (item != null)
             {
                 // The confirmation is only asked after the record has been found again, so a

@@ -106,8 +106,8 @@ namespace BLL.BasicFunctionManage
         /// <param name="e"></param>
         private void sbtnDel_Click(object sender, EventArgs e)
         {
-            // The grid row may be stale, so the state check here only gives early feedback; the
-            // sheet is reloaded by Id before deletion.
+            // The grid row may be stale, so the state is checked again on the sheet reloaded by Id
+            // before deletion.
             var stockInventory = (StockInventory)gvData.GetRow(gvData.FocusedRowHandle);
             if (stockInventory == null) return;
             if (stockInventory.State == 2)
@@ -122,6 +122,11 @@ namespace BLL.BasicFunctionManage
                 // The sheet may already have been deleted elsewhere; in that case nothing is done.
                 if (stockInventory == null)
                 {
+                    return;
+                }
+                if (stockInventory.State == 2)
+                {
+                    MessageShowBox("此单据已审核，不能删除！");
                     return;
                 }
 
