@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using DAL_EF.Migration;
 using DAL_EF.Tools;
 using Model;
@@ -40,6 +41,19 @@ namespace StockRoom.Tests
                 db.Remove(loaded, true);
                 Assert.Null(db.GetItem<GoodsStock>(g => g.Id == item.Id && !g.IsDelete));
             }
+        }
+
+        [Fact]
+        public void GetItemWithoutFilterAndHardRemoveOfFetchedRows()
+        {
+            var one = NewGoods(Key());
+            var two = NewGoods(Key());
+            Assert.False(new Efdbc().GetItem<GoodsStock>().IsDelete);
+
+            DataSetHelper.Remove(new Efdbc(), new Efdbc().GetItemById<GoodsStock>(one.Id), false);
+            DataSetHelper.Remove(new Efdbc(), new List<GoodsStock> { new Efdbc().GetItemById<GoodsStock>(two.Id) }, false);
+            Assert.Null(new Efdbc().GetItemById<GoodsStock>(one.Id, true));
+            Assert.Null(new Efdbc().GetItemById<GoodsStock>(two.Id, true));
         }
     }
 }

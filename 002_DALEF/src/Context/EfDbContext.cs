@@ -35,9 +35,9 @@ namespace DAL_EF.Context
 
             var t = dsContext.GetType();
 
-            // The key uses the short type name, so two context types with the same name in
-            // different namespaces share one cached model.
-            string key = cnnStringName + "-" + t.Name;
+            // The key uses the full type name, so two context types with the same name in
+            // different namespaces each get their own cached model.
+            string key = cnnStringName + "-" + t.FullName;
             DbCompiledModel model = null;
 
             // Check and read are separate, so two threads may both build a model; GetOrAdd then

@@ -61,6 +61,7 @@ namespace DAL_EF.Entity
         /// <param name="IsBaseValidate">验证必须字段与长度</param> 
         public virtual OperationResult Validate(bool IsBaseValidate = true)
         {
+            if (!IsBaseValidate) return new OperationResult("");
 
             // Only public properties are checked, and the first failing attribute stops
             // validation; the result's Tag names that property.
@@ -95,8 +96,8 @@ namespace DAL_EF.Entity
                 }
             }
 
-            // An empty message is returned when every attribute passes; IsBaseValidate is not
-            // read.
+            // An empty message is returned when every attribute passes, or when IsBaseValidate is
+            // false and the attributes are not checked.
             return new OperationResult("");
         }
 

@@ -202,6 +202,8 @@ namespace DAL_EF.Tools
         }
         public static T GetItem<T>(this DataSetContext context, Expression<Func<T, bool>> expression = null, bool IsInclude = false) where T : EntityBase
         {
+            // Without an expression, as in GetItemList, soft-deleted rows are excluded.
+            expression = expression ?? (r => !r.IsDelete);
             using (context)
             {
                 IQueryable<T> query = context.CreateDataSet<T>().Where(expression);
@@ -313,7 +315,9 @@ namespace DAL_EF.Tools
                     // Soft delete: only IsDelete is set, and the row stays in the table.
                     theItem.IsDelete = true;
                 }
-                items = NewItems;
+                // The caller's list takes the saved entities, whose generated Ids the save fills in.
+                items.Clear();
+                items.AddRange(NewItems);
                 return context.SaveChanges();
             }
         }
@@ -489,7 +493,7 @@ namespace DAL_EF.Tools
             using (context)
             {
                 // A soft delete needs a stored Id. Otherwise, or when IsSoft is false, the object
-                // itself is removed, so it has to be one this context can remove.
+                // itself is attached to this context and removed.
                 if (IsSoft && item.Id != 0)
                 {
                     if (item.Id != 0)
@@ -500,6 +504,7 @@ namespace DAL_EF.Tools
                 }
                 else
                 {
+                    context.CreateDataSet<T>().Attach(item);
                     context.CreateDataSet<T>().Remove(item);
                 }
                 return context.SaveChanges();
@@ -522,6 +527,7 @@ namespace DAL_EF.Tools
                     }
                     else
                     {
+                        context.CreateDataSet<T>().Attach(item);
                         context.CreateDataSet<T>().Remove(item);
                     }
                 }

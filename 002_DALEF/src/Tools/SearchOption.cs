@@ -141,13 +141,13 @@ namespace DAL_EF.Tools
                 Expression proper = Expression.Property(p, prop);
                 Expression nameConstant;
 
-                // Nullable DateTime properties are matched by type name because Convert.ChangeType
-                // cannot target Nullable<DateTime>; the constant is typed DateTime? so the
-                // comparison operands agree.
+                // Convert.ChangeType cannot target a Nullable type, so the value is converted to the
+                // underlying type; the constant is typed as the property so the comparison operands
+                // agree.
                 if (prop.PropertyType.FullName.Contains("System.Nullable`1[[System.DateTime"))
                     nameConstant = Expression.Constant(Convert.ToDateTime(compareValue), typeof(DateTime?));
                 else
-                    nameConstant = Expression.Constant(Convert.ChangeType(compareValue, prop.PropertyType));
+                    nameConstant = Expression.Constant(Convert.ChangeType(compareValue, Nullable.GetUnderlyingType(prop.PropertyType) ?? prop.PropertyType), prop.PropertyType);
 
                 switch (expressionType)
                 {
