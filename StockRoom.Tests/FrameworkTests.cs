@@ -50,11 +50,16 @@ namespace StockRoom.Tests
                 panel.Controls.Add(new TextBox { Name = "State_Equal", Text = "1" });
                 panel.Controls.Add(new TextBox { Name = "InputTime_Less_D", Text = "2020-01-05" });
                 panel.Controls.Add(new TextBox { Name = "Remark_Like", Text = "" });
+                panel.Controls.Add(new TextBox { Name = "Id_Equal", Text = "7" });
+                var allStates = new ComboBox { Name = "State_Equal", DisplayMember = "Key", ValueMember = "Value" };
+                panel.Controls.Add(allStates);
                 using (Ui.Show(panel))
                 {
+                    allStates.DataSource = new List<KeyValuePair<string, string>> { new KeyValuePair<string, string>("全部", "") };
                     var match = panel.BuildSearchExpression<InStock>().Compile();
-                    var item = new InStock { SupplierName = "螺丝厂", State = 1, InputTime = new DateTime(2020, 1, 5, 23, 0, 0) };
+                    var item = new InStock { Id = 7, SupplierName = "螺丝厂", State = 1, InputTime = new DateTime(2020, 1, 5, 23, 0, 0) };
                     Assert.True(match(item));
+                    Assert.False(match(new InStock { Id = 8, SupplierName = "螺丝厂", State = 1, InputTime = item.InputTime }));
                     item.InputTime = new DateTime(2020, 1, 6);
                     Assert.False(match(item));
                     item.InputTime = new DateTime(2020, 1, 5);
@@ -86,6 +91,13 @@ namespace StockRoom.Tests
             var result = controls.SetValueToEntity(back);
             Assert.StartsWith("数据格式不正确", result.Message);
             Assert.Equal("Price", result.Tag);
+
+            var deleted = new CheckBox { Name = "IsDelete", Text = "已删除" };
+            var others = new List<Control> { deleted, new ListBox { Name = "Remark", ValueMember = "Code" } };
+            others.InitialFromEntity(goods);
+            deleted.Checked = true;
+            Assert.True(others.SetValueToEntity(back).IsSuccess);
+            Assert.True(back.IsDelete);
         }
 
         [Fact]

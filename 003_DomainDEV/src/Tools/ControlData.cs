@@ -60,8 +60,8 @@ namespace Domain_DEV.Tools
                     else if (control is ListBox && !String.IsNullOrEmpty((control as ListBox).ValueMember))
                     {
                         ListBox tmpCOM = control as ListBox;
-                        // Unlike the ComboBox branch, a null value reaches ToString here and
-                        // throws.
+                        // As in the ComboBox branch, a null value leaves the list as it is.
+                        if (value == null) continue;
                         tmpCOM.SelectedValue = value;
                        
                         if (tmpCOM.SelectedValue == null)
@@ -87,7 +87,7 @@ namespace Domain_DEV.Tools
                     }
                     else if (control is System.Windows.Forms.CheckBox)
                     {
-                        (control as System.Windows.Forms.CheckBox).Checked = (bool)value;
+                        (control as System.Windows.Forms.CheckBox).Checked = (bool?)value ?? false;
                     }                    
                     else
                     {
@@ -151,8 +151,12 @@ namespace Domain_DEV.Tools
                         if (control is ComboBox && !String.IsNullOrEmpty((control as ComboBox).ValueMember))
                         {
                             ComboBox tmpCOM = control as ComboBox;
-                            pro.SetValue(target, Convert.ChangeType(tmpCOM.SelectedValue, pro.PropertyType), null);
+                            pro.SetValue(target, Convert.ChangeType(tmpCOM.SelectedValue, Nullable.GetUnderlyingType(pro.PropertyType) ?? pro.PropertyType), null);
 
+                        }
+                        else if (control is System.Windows.Forms.CheckBox)
+                        {
+                            pro.SetValue(target, (control as System.Windows.Forms.CheckBox).Checked, null);
                         }
                         else
                         {
@@ -175,7 +179,7 @@ namespace Domain_DEV.Tools
                             }
                             else
                             {
-                                pro.SetValue(target, Convert.ChangeType(control.Text, pro.PropertyType), null);
+                                pro.SetValue(target, Convert.ChangeType(control.Text, Nullable.GetUnderlyingType(pro.PropertyType) ?? pro.PropertyType), null);
                             }
 
                         }
@@ -208,8 +212,8 @@ namespace Domain_DEV.Tools
                     List<string> strList = new List<string>(control.Name.Split(new char[] { '_' }));
                     // "Id" is a part of its own after the split, so it is joined back:
                     // "Dept_Id_Equal" becomes Dept_Id with operator Equal. A name that starts with
-                    // "Id" makes index - 1 negative.
-                    if (strList.FirstOrDefault(m=> m == ("Id")) != null)
+                    // "Id" is the Id property itself and is left as it is.
+                    if (strList.FirstOrDefault(m=> m == ("Id")) != null && strList.IndexOf("Id") > 0)
                     {
                         var idStr = strList.FirstOrDefault(n => n == ("Id"));
                         var index = strList.IndexOf(idStr);
@@ -259,7 +263,7 @@ namespace Domain_DEV.Tools
                                         break;
                                     //查询条件是小于等于时间的
                                     case "Less":
-                                        byValue = Convert.ToDateTime(byValue).AddSeconds(1);
+                                        byValue = Convert.ToDateTime(byValue).AddMinutes(1);
                                         break;
                                 }
                                 break;
@@ -272,10 +276,10 @@ namespace Domain_DEV.Tools
                         if (control is ComboBox)
                         {
                             ComboBox tmpCOM = control as ComboBox;
-                            // Only a positive integer SelectedValue filters, so 0 can mean "all";
-                            // a value that is not numeric throws. The combo's value is used in
-                            // place of byValue.
-                            if (tmpCOM.SelectedValue != null && Int32.Parse(tmpCOM.SelectedValue.ToString()) > 0 && !String.IsNullOrEmpty(tmpCOM.SelectedValue.ToString()))
+                            // Only a positive integer SelectedValue filters, so 0, an empty or a
+                            // non-numeric value can mean "all". The combo's value is used in place
+                            // of byValue.
+                            if (tmpCOM.SelectedValue != null && !String.IsNullOrEmpty(tmpCOM.SelectedValue.ToString()) && Int32.TryParse(tmpCOM.SelectedValue.ToString(), out int selected) && selected > 0)
                                 tmp = SearchOption<T>.BuildExpressionStatic(strList[0], tmpCOM.SelectedValue.ToString(), strList[1]) as Expression<Func<T, bool>>;
 
                         }
