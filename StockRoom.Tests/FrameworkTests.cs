@@ -112,6 +112,10 @@ namespace StockRoom.Tests
             Assert.Same(stock, stock.SubNodeList[1].FatherNode);
 
             Assert.Throws<ArgumentOutOfRangeException>(() => AuthorityNode.AnalyticalAuthorityString("1|库房,10|库房管理"));
+
+            var user = new UserInfo { GroupPermissionValueQuery = "1|库房,10|库房管理,101|新增" };
+            Assert.Equal("1|库房,10|库房管理,101|新增", user.GroupPermissionValue);
+            Assert.Equal("未知权限", new UserInfo().GroupPermissionValue);
         }
     }
 }

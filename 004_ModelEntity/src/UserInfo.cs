@@ -82,13 +82,13 @@ namespace Model.Entity
         [NotMapped]
         public string GroupPermissionValue
         {
-            // Unlike GroupCn, reading this replaces any stored value with the fallback whenever
-            // Group is null. Load Group before reading it, or the stored permission text is lost.
+            // As GroupCn: a loaded Group replaces the stored text, and only null or empty text
+            // becomes the fallback.
             get
             {
                 if (this.Group != null)
                     GroupPermissionValueQuery = Group.PermissionValue;
-                else
+                else if (GroupPermissionValueQuery == "" || GroupPermissionValueQuery == null)
                     GroupPermissionValueQuery = "未知权限";
                 return GroupPermissionValueQuery;
             }
