@@ -96,7 +96,7 @@ namespace BLL.BasicFunctionManage
             gcData.DataSource = pr.Lt;
         }
 
-        private void CustomerMain_Load(object sender, EventArgs e)
+        private void InStockMain_Load(object sender, EventArgs e)
         {
             btnSearch_Click(null, null);
         }

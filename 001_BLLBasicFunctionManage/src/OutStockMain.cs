@@ -131,7 +131,7 @@ namespace BLL.BasicFunctionManage
         }
 
 
-        private void CustomerMain_Load(object sender, EventArgs e)
+        private void OutStockMain_Load(object sender, EventArgs e)
         {
             btnSearch_Click(null, null);
         }
@@ -517,7 +517,7 @@ namespace BLL.BasicFunctionManage
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Name = "OutStockMain";
             this.Size = new System.Drawing.Size(1237, 599);
-            this.Load += new System.EventHandler(this.CustomerMain_Load);
+            this.Load += new System.EventHandler(this.OutStockMain_Load);
             ((System.ComponentModel.ISupportInitialize)(this.GroupSearch)).EndInit();
             this.GroupSearch.ResumeLayout(false);
             this.GroupSearch.PerformLayout();

@@ -168,7 +168,7 @@ namespace BLL.BasicFunctionManage
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void CustomerMain_Load(object sender, EventArgs e)
+        private void StockInventoryMain_Load(object sender, EventArgs e)
         {
             btnSearch_Click(null, null);
         }
@@ -219,13 +219,10 @@ namespace BLL.BasicFunctionManage
                 return;
             }
 
-            if (stockInventory != null)
+            if (new StockInventoryEdit(stockInventory, StockInventoryEdit.InBtn.Edit)
+               .ShowDialog() == DialogResult.OK)
             {
-                if (new StockInventoryEdit(stockInventory, StockInventoryEdit.InBtn.Edit)
-                   .ShowDialog() == DialogResult.OK)
-                {
-                    btnSearch_Click(null, null);
-                }
+                btnSearch_Click(null, null);
             }
         }
         #endregion

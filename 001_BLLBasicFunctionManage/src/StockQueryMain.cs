@@ -98,7 +98,7 @@ namespace BLL.BasicFunctionManage
             gcData.DataSource = pageResult.Lt;
         }
 
-        private void CustomerMain_Load(object sender, System.EventArgs e)
+        private void StockQueryMain_Load(object sender, System.EventArgs e)
         {
             this.btnSearch_Click(null, null);
         }

@@ -349,7 +349,7 @@ namespace BLL.BasicFunctionManage
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Name = "StockQueryMain";
             this.Size = new System.Drawing.Size(1237, 599);
-            this.Load += new System.EventHandler(this.CustomerMain_Load);
+            this.Load += new System.EventHandler(this.StockQueryMain_Load);
             ((System.ComponentModel.ISupportInitialize)(this.GroupSearch)).EndInit();
             this.GroupSearch.ResumeLayout(false);
             this.GroupSearch.PerformLayout();

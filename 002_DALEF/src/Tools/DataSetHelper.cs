@@ -232,7 +232,6 @@ namespace DAL_EF.Tools
             bool isOk = false;
             using (context)
             {
-                OperationResult result = new OperationResult("");
                 var item = context.CreateDataSet<T>().FirstOrDefault(expression);
                 isOk = item != null;
             }
@@ -496,11 +495,8 @@ namespace DAL_EF.Tools
                 // itself is attached to this context and removed.
                 if (IsSoft && item.Id != 0)
                 {
-                    if (item.Id != 0)
-                    {
-                        var diMain = context.CreateDataSet<T>().Find(item.Id);
-                        diMain.IsDelete = true;
-                    }
+                    var diMain = context.CreateDataSet<T>().Find(item.Id);
+                    diMain.IsDelete = true;
                 }
                 else
                 {

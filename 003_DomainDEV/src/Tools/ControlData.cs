@@ -204,7 +204,7 @@ namespace Domain_DEV.Tools
         /// </summary>
         public static Expression<Func<T, bool>> BuildSearchExpression<T>(this List<Control> source) where T : EntityBase
         {
-            Expression<Func<T, bool>> cost = null;
+            Expression<Func<T, bool>> searchExpression = null;
             foreach (var control in source)
             {
                 if (control.Visible && !String.IsNullOrEmpty(control.Text) && control.Name.IndexOf("_") > 0)
@@ -292,12 +292,12 @@ namespace Domain_DEV.Tools
                         }
                         if (tmp != null)
                         {
-                            cost = cost == null ? tmp : ExpressionMergeHelper.And(cost, tmp);
+                            searchExpression = searchExpression == null ? tmp : ExpressionMergeHelper.And(searchExpression, tmp);
                         }
                     }
                 }
             }
-            return cost;
+            return searchExpression;
         }
 
 
