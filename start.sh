@@ -5,6 +5,6 @@ set -u
 cd "$(dirname "$0")"
 . scripts/pg.sh
 pg_start "$PWD/.pg/data" 54329 || { echo "PostgreSQL did not start"; exit 1; }
-dotnet build 000_Main/Main.csproj -v q -nologo || exit 1
+dotnet build StockRoomMain/Main.csproj -v q -nologo || exit 1
 export MONO_IOMAP=all
-exec mono 000_Main/bin/Debug/net48/Main.exe
+exec mono StockRoomMain/bin/Debug/net48/Main.exe
